@@ -56,7 +56,7 @@ namespace SimpleLog
             Console.ForegroundColor = ConsoleColor.DarkGray;
             Console.Write($" [{timeNow} {messageTypeText}] ");
             Console.ForegroundColor = messageTypeColour;
-            Console.WriteLine($"{messageContents}");
+            Console.WriteLine(messageContents);
             Console.ResetColor();
         }
     }
